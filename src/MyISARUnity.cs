@@ -663,10 +663,6 @@ public static class MyISARUnity
 
     public static void ResolvingThemeARImageSize(string imageSize)
     {
-        // arImageSize is assigned even when imageSize is null or empty; the check below assigns
-        // the same value again.
-        arImageSize = imageSize;
-
         if (!string.IsNullOrEmpty(imageSize))
         {
             arImageSize = imageSize;
@@ -705,7 +701,7 @@ public static class MyISARUnity
             string extension = pathArr[pathArr.Length - 1];
 
             // A CDN image URL ending in "format,png" is treated as png.
-            if (extension.Contains("format/png"))
+            if (extension.Contains("format,png"))
             {
                 return "png";
             }
@@ -811,13 +807,11 @@ public static class MyISARUnity
                         if (key.Equals(urlKey))
                         {
                             dic.Clear();
+                            javaObjectList.Remove(dic);
+                            return;
                         }
                     }
                 }
-                // Only the first list entry is checked; it is removed and the method returns
-                // whether or not that entry held the key.
-                javaObjectList.Remove(dic);
-                return;
             }
     }
 

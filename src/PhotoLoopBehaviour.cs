@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.UI;
 
 public class PhotoLoopBehaviour : MonoBehaviour
 {
@@ -99,9 +98,9 @@ public class PhotoLoopBehaviour : MonoBehaviour
             }
         }
         //可严格设置不循环,需要外部代码处理
-        if (mImageLoopType == ImageLoopType.SINGLE)
+        if (mImageLoopType == ImageLoopType.ONCE)
         {
-            // In SINGLE mode, once imageIndex reaches the array length, isStart stays true and the
+            // In ONCE mode, once imageIndex reaches the array length, isStart stays true and the
             // loop stops.
             if (imageIndex < mPhotoArray.Length)
             {

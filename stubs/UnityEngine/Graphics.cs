@@ -1,0 +1,117 @@
+// Stand-in for the Unity engine, not the engine: it renders nothing. Textures keep the bytes
+// they were made from, and GL takes the calls that the scripts make.
+namespace UnityEngine
+{
+	public class Texture : Object
+	{
+	}
+
+	public class Texture2D : Texture
+	{
+		private readonly byte[] data;
+
+		/// <summary>
+		/// A blank texture: it was made from no image, so it has no bytes to give back.
+		/// </summary>
+		public Texture2D(int width, int height)
+		{
+		}
+
+		internal Texture2D(byte[] data)
+		{
+			this.data = data;
+		}
+
+		/// <summary>
+		/// Gives back the image bytes that the texture was made from, as they were.
+		/// </summary>
+		public byte[] EncodeToPNG()
+		{
+			return data;
+		}
+	}
+
+	public class Material : Object
+	{
+		public Texture mainTexture;
+	}
+
+	public class Renderer : Component
+	{
+		public Material material = new Material();
+	}
+
+	public struct Color
+	{
+		public float r, g, b, a;
+
+		public Color(float r, float g, float b, float a)
+		{
+			this.r = r;
+			this.g = g;
+			this.b = b;
+			this.a = a;
+		}
+
+		public static Color blue { get { return new Color(0, 0, 1, 1); } }
+	}
+
+	public struct Vector2
+	{
+	}
+
+	public struct Vector3
+	{
+		public float x, y, z;
+
+		public Vector3(float x, float y, float z)
+		{
+			this.x = x;
+			this.y = y;
+			this.z = z;
+		}
+
+		public static Vector3 zero { get { return new Vector3(0, 0, 0); } }
+	}
+
+	/// <summary>
+	/// A fixed phone screen, in pixels.
+	/// </summary>
+	public static class Screen
+	{
+		public static int width { get { return 1080; } }
+
+		public static int height { get { return 1920; } }
+	}
+
+	public static class GL
+	{
+		public static void PushMatrix()
+		{
+		}
+
+		public static void PopMatrix()
+		{
+		}
+
+		public static void LoadOrtho()
+		{
+		}
+
+		public static void Begin(int mode)
+		{
+		}
+
+		public static void End()
+		{
+		}
+
+		public static void Color(Color c)
+		{
+		}
+
+		public static void Vertex(Vector3 v)
+		{
+		}
+	}
+}
