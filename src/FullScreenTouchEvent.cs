@@ -119,17 +119,13 @@ public class FullScreenTouchEvent : MonoBehaviour {
 		strTest = "drag";
 	}
 
-	/// <summary>
-	/// The scale handler stores "rotate" and the rotate handler stores "scale", so read strTest
-	/// with that swap in mind.
-	/// </summary>
 	public void OnISARScale(GameObject go)
 	{
-		strTest = "rotate";
+		strTest = "scale";
 	}
 
 	public void OnISARRotate(GameObject go)
 	{
-		strTest = "scale";
+		strTest = "rotate";
 	}
 }

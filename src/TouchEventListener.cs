@@ -119,17 +119,13 @@ public class TouchEventListener : MonoBehaviour {
 		strTest = "drag";
 	}
 
-	/// <summary>
-	/// The scale handler stores "rotate" and the rotate handler stores "scale", so strTest names
-	/// the other gesture for these two.
-	/// </summary>
 	public void OnISARScale(GameObject go)
 	{
-		strTest = "rotate";
+		strTest = "scale";
 	}
 
 	public void OnISARRotate(GameObject go)
 	{
-		strTest = "scale";
+		strTest = "rotate";
 	}
 }

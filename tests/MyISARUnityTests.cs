@@ -136,8 +136,10 @@ public class MyISARUnityTests : TempDataPath
 		Assert.Same(recognitionClip, source.clip);
 		MyISARUnity.PlayCustomAudio(customClip);
 		Assert.Same(customClip, source.clip);
+		Assert.True(source.isPlaying);
 		MyISARUnity.StopCustomAudio();
 		Assert.Null(source.clip);
+		Assert.False(source.isPlaying);
 	}
 
 	[Fact]

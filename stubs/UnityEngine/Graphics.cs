@@ -1,5 +1,7 @@
 // Stand-in for the Unity engine, not the engine: it renders nothing. Textures keep the bytes
-// they were made from, and GL takes the calls that the scripts make.
+// they were made from, and GL keeps the vertices that the scripts draw.
+using System.Collections.Generic;
+
 namespace UnityEngine
 {
 	public class Texture : Object
@@ -84,8 +86,17 @@ namespace UnityEngine
 		public static int height { get { return 1920; } }
 	}
 
+	/// <summary>
+	/// Draws nothing: it keeps the vertices given between each Begin and End of the frame.
+	/// </summary>
 	public static class GL
 	{
+		/// <summary>
+		/// Stand-in only: the vertices of each Begin and End of this frame, in drawing order.
+		/// </summary>
+		public static readonly List<Vector3[]> drawn = new List<Vector3[]>();
+		private static List<Vector3> vertices;
+
 		public static void PushMatrix()
 		{
 		}
@@ -100,10 +111,13 @@ namespace UnityEngine
 
 		public static void Begin(int mode)
 		{
+			vertices = new List<Vector3>();
 		}
 
 		public static void End()
 		{
+			drawn.Add(vertices.ToArray());
+			vertices = null;
 		}
 
 		public static void Color(Color c)
@@ -112,6 +126,7 @@ namespace UnityEngine
 
 		public static void Vertex(Vector3 v)
 		{
+			vertices.Add(v);
 		}
 	}
 }

@@ -9,10 +9,14 @@ namespace UnityEngine
 	public class Object
 	{
 		/// <summary>
-		/// Unity frees what the engine holds for the object; the stand-in holds nothing for it.
+		/// Destroying a GameObject calls OnDestroy of its behaviours and ends their frames and
+		/// coroutines; for other objects the stand-in holds nothing to free.
 		/// </summary>
 		public static void Destroy(Object obj)
 		{
+			GameObject gameObject = obj as GameObject;
+			if (gameObject != null)
+				gameObject.DestroyComponents();
 		}
 	}
 
@@ -35,7 +39,7 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// As in Unity, a new behaviour's Awake runs at once.
+		/// As in Unity, a new behaviour's Awake runs at once, and its Start in its first frame.
 		/// </summary>
 		public T AddComponent<T>() where T : Component, new()
 		{
@@ -44,8 +48,19 @@ namespace UnityEngine
 			components.Add(component);
 			MonoBehaviour behaviour = component as MonoBehaviour;
 			if (behaviour != null)
-				behaviour.CallMessage("Awake");
+				behaviour.Attach();
 			return component;
+		}
+
+		internal void DestroyComponents()
+		{
+			foreach (Component component in components)
+			{
+				MonoBehaviour behaviour = component as MonoBehaviour;
+				if (behaviour != null)
+					behaviour.Detach();
+			}
+			components.Clear();
 		}
 
 		public T GetComponent<T>()
@@ -61,19 +76,97 @@ namespace UnityEngine
 
 	public class MonoBehaviour : Component
 	{
-		private readonly List<IEnumerator> coroutines = new List<IEnumerator>();
+		private class Routine
+		{
+			public IEnumerator body;
+			public int frame;
+			public float resumeTime;
+		}
+
+		private static readonly List<MonoBehaviour> live = new List<MonoBehaviour>();
+		private static int frame;
+		private static float time;
+
+		private readonly List<Routine> coroutines = new List<Routine>();
+		private bool started;
 
 		/// <summary>
-		/// Runs the coroutine up to its first yield.
+		/// Stand-in only: runs one frame of every live behaviour, step seconds after the last one.
+		/// Each gets Start once before its first Update, then Update; then each coroutine whose
+		/// wait is over resumes. GL keeps what this frame draws.
+		/// </summary>
+		public static void RunFrame(float step)
+		{
+			frame++;
+			time += step;
+			GL.drawn.Clear();
+			foreach (MonoBehaviour behaviour in live.ToArray())
+			{
+				if (live.Contains(behaviour) && !behaviour.started)
+				{
+					behaviour.started = true;
+					behaviour.CallMessage("Start");
+				}
+				if (live.Contains(behaviour))
+					behaviour.CallMessage("Update");
+			}
+			foreach (MonoBehaviour behaviour in live.ToArray())
+			{
+				foreach (Routine routine in behaviour.coroutines.ToArray())
+				{
+					if (behaviour.coroutines.Contains(routine) && routine.frame < frame && time >= routine.resumeTime)
+					{
+						WWW www = routine.body.Current as WWW;
+						if (www == null || www.isDone)
+							behaviour.Resume(routine);
+					}
+				}
+			}
+		}
+
+		/// <summary>
+		/// Runs the coroutine up to its first yield. A yield of null waits one frame, a
+		/// WaitForSeconds waits that much simulated time, and a WWW waits until it is done.
 		/// </summary>
 		public void StartCoroutine(IEnumerator routine)
 		{
-			if (routine.MoveNext())
-				coroutines.Add(routine);
+			Routine coroutine = new Routine();
+			coroutine.body = routine;
+			coroutines.Add(coroutine);
+			Resume(coroutine);
 		}
 
+		/// <summary>
+		/// As in Unity, a name stops only the coroutines that were started by that name; the scripts
+		/// start theirs from an IEnumerator, so there is none that this could stop.
+		/// </summary>
 		public void StopCoroutine(string methodName)
 		{
+		}
+
+		private void Resume(Routine routine)
+		{
+			if (!routine.body.MoveNext())
+			{
+				coroutines.Remove(routine);
+				return;
+			}
+			WaitForSeconds wait = routine.body.Current as WaitForSeconds;
+			routine.frame = frame;
+			routine.resumeTime = wait != null ? time + wait.seconds : time;
+		}
+
+		internal void Attach()
+		{
+			live.Add(this);
+			CallMessage("Awake");
+		}
+
+		internal void Detach()
+		{
+			CallMessage("OnDestroy");
+			coroutines.Clear();
+			live.Remove(this);
 		}
 
 		/// <summary>

@@ -31,13 +31,16 @@ namespace UnityEngine
 	public class AudioSource : Component
 	{
 		public AudioClip clip;
+		public bool isPlaying { get; private set; }
 
 		public void Play()
 		{
+			isPlaying = true;
 		}
 
 		public void Stop()
 		{
+			isPlaying = false;
 		}
 	}
 

@@ -27,6 +27,11 @@ namespace UnityEngine
 			}
 		}
 
+		internal bool isDone
+		{
+			get { return download.IsCompleted; }
+		}
+
 		/// <summary>
 		/// Null once the bytes came, else the reason they did not; waits for the download.
 		/// </summary>
