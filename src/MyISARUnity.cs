@@ -569,8 +569,14 @@ public static class MyISARUnity
         }
         finally
         {
-            sw.Flush();
-            sw.Close();
+            try
+            {
+                sw.Flush();
+            }
+            finally
+            {
+                sw.Close();
+            }
         }
 
     }
@@ -586,9 +592,9 @@ public static class MyISARUnity
     public static string GetResourceURLWithMD5(string md5, bool isCDN)
     {
         string[] md5Component = md5.Split('_');
-        // md5 must contain an underscore followed by the extension, e.g. "abc_jpg", or the index
-        // lookup throws.
-        string extension = md5Component[1];
+        // md5 has the form "<md5>_<extension>", e.g. "abc_jpg"; with no underscore there is no
+        // extension and the bare name is requested, as ResourcePathWithMD5 looks it up.
+        string extension = md5Component.Length > 1 ? md5Component[1] : string.Empty;
 
         if (isCDN)
         {
@@ -624,7 +630,7 @@ public static class MyISARUnity
                     }
                 }
                 cdn_url = cdn_url.Replace("MD5", md5);
-                cdn_url = cdn_url.Replace("FORMAT", extension);
+                cdn_url = cdn_url.Replace(extension.Length > 0 ? "FORMAT" : ".FORMAT", extension);
             }
             return cdn_url;
         }
@@ -654,7 +660,8 @@ public static class MyISARUnity
                 stringBuilder.Append("full");
             }
 
-            stringBuilder.Append(".");
+            if (extension.Length > 0)
+                stringBuilder.Append(".");
             stringBuilder.Append(extension);
 
             return stringBuilder.ToString();

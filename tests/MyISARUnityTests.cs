@@ -39,6 +39,7 @@ public class MyISARUnityTests : TempDataPath
 	{
 		string folder = dataPath + "/Resources/target";
 		Assert.Equal(CdnImage, MyISARUnity.ResourceURLLocal("abc_png"));
+		Assert.Equal("https://cdn-files.example/abc", MyISARUnity.ResourceURLLocal("abc"));
 
 		File.WriteAllText(folder + "/abc_png-240.png", "sized");
 		Assert.Equal("file://" + folder + "/abc_png-240.png", MyISARUnity.ResourceURLLocal("abc_png"));
@@ -59,6 +60,7 @@ public class MyISARUnityTests : TempDataPath
 		Assert.Equal("https://reserve-server.example/media01/abc_png-240.png", MyISARUnity.GetResourceURLWithMD5("abc_png", false));
 		Assert.Equal("https://reserve-server.example/media01/abc_mp4-full.mp4", MyISARUnity.GetResourceURLWithMD5("abc_mp4", false));
 		Assert.Equal("https://reserve-server.example/media01/abc_zip-androidv5.unity3d", MyISARUnity.GetResourceURLWithMD5("abc_zip", false));
+		Assert.Equal("https://reserve-server.example/media01/abc-full", MyISARUnity.GetResourceURLWithMD5("abc", false));
 
 		MyISARUnity.ResolvingThemeARImageSize("full");
 		MyISARUnity.ResolvingThemeARImageSize(null);
