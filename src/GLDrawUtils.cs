@@ -44,13 +44,13 @@ public class GLDrawUtils : MonoBehaviour
 		float opposite_next_y  = 0;
 
 		// first one
-		double tmp = r*r - Math.Pow ((double)(x-start_x), 2);
+		double tmp = r*r - Math.Pow (x-start_x, 2);
 		// A negative value under the root is clamped to zero, so a point past the radius lands on
 		// the centre line and is not NaN.
 		tmp = tmp > 0 ? tmp : 0;
 		start_y = (float)(y + Math.Sqrt (tmp));
 
-		tmp = r*r - Math.Pow ((double)(x-start_x), 2);
+		tmp = r*r - Math.Pow (x-start_x, 2);
 		tmp = tmp > 0 ? tmp : 0;
 		opposite_start_y = (float)(y - Math.Sqrt (tmp));
 
@@ -59,35 +59,34 @@ public class GLDrawUtils : MonoBehaviour
 			opposite_start_x = start_x + step_distance;
 			opposite_next_x  = next_x - step_distance;
 
-			tmp = r*r - Math.Pow ((double)(x-opposite_start_x), 2);
+			tmp = r*r - Math.Pow (x-opposite_start_x, 2);
 			tmp = tmp > 0 ? tmp : 0;
 			next_y = (float)(y + Math.Sqrt (tmp));
 
-			tmp = r*r - Math.Pow ((double)(x-opposite_next_x), 2);
+			tmp = r*r - Math.Pow (x-opposite_next_x, 2);
 			tmp = tmp > 0 ? tmp : 0;
 			opposite_next_y = (float)(y - Math.Sqrt (tmp));
 
-			// Mode 1 is GL.LINES, so each Begin/End pair draws exactly one segment from two
-			// vertices.
-			GL.Begin (1);
+			// Each Begin/End pair draws exactly one segment from two vertices.
+			GL.Begin (GL.LINES);
 			GL.Color (Color.blue);
 			GL.Vertex (new Vector3(start_x/Screen.width, start_y/Screen.height, z));
 			GL.Vertex (new Vector3(opposite_start_x/Screen.width, next_y/Screen.height, z));
 			GL.End ();
 
-			GL.Begin (1);
+			GL.Begin (GL.LINES);
 			GL.Color (Color.blue);
 			GL.Vertex (new Vector3(next_x/Screen.width, start_y/Screen.height, z));
 			GL.Vertex (new Vector3(opposite_next_x/Screen.width, next_y/Screen.height, z));
 			GL.End ();
 
-			GL.Begin (1);
+			GL.Begin (GL.LINES);
 			GL.Color (Color.blue);
 			GL.Vertex (new Vector3(start_x/Screen.width, opposite_start_y/Screen.height, z));
 			GL.Vertex (new Vector3(opposite_start_x/Screen.width, opposite_next_y/Screen.height, z));
 			GL.End ();
 
-			GL.Begin (1);
+			GL.Begin (GL.LINES);
 			GL.Color (Color.blue);
 			GL.Vertex (new Vector3(next_x/Screen.width, opposite_start_y/Screen.height, z));
 			GL.Vertex (new Vector3(opposite_next_x/Screen.width, opposite_next_y/Screen.height, z));

@@ -91,6 +91,8 @@ namespace UnityEngine
 	/// </summary>
 	public static class GL
 	{
+		public const int LINES = 1;
+
 		/// <summary>
 		/// Stand-in only: the vertices of each Begin and End of this frame, in drawing order.
 		/// </summary>
