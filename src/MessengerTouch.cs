@@ -3,13 +3,9 @@ using System.Collections.Generic;
 using UnityEngine;
 
 public delegate void CallbackTouchEvent();
-/// <summary>
-/// Here GameObject is a type parameter name, not the UnityEngine type, so any argument type may
-/// fill it.
-/// </summary>
-public delegate void CallbackTouchEvent<GameObject>(GameObject arg1);
-public delegate void CallbackTouchEvent<GameObject, U>(GameObject arg1, U arg2);
-public delegate void CallbackTouchEvent<GameObject,U,V>(GameObject arg1, U arg2, V arg3);
+public delegate void CallbackTouchEvent<T>(T arg1);
+public delegate void CallbackTouchEvent<T, U>(T arg1, U arg2);
+public delegate void CallbackTouchEvent<T,U,V>(T arg1, U arg2, V arg3);
 
 /// <summary>
 /// Hands each recognised gesture on: first to the handlers that the touched GameObject added for
