@@ -325,7 +325,6 @@ public static class MyISARUnity
             return string.Empty;
         }
 
-        string path = string.Empty;
         bool isCDN = true;
         // Only a URL that starts with the backup server address counts as non-CDN, and that choice
         // sets which local file name is used.
@@ -334,9 +333,7 @@ public static class MyISARUnity
             isCDN = false;
         }
 
-        path = GetResourceLocalPath(md5, isCDN);
-
-        return path;
+        return GetResourceLocalPath(md5, isCDN);
     }
 
     /// <summary>
@@ -528,8 +525,7 @@ public static class MyISARUnity
     {
         string jsonString = null;
 
-        string resourceURL = targetName;
-        string resourceLocalPath = AnimationInformationFilePath() + "/" + resourceURL + ".txt";
+        string resourceLocalPath = AnimationInformationFilePath() + "/" + targetName + ".txt";
         if (File.Exists(resourceLocalPath))
         {
             StreamReader sr = null;
@@ -554,8 +550,7 @@ public static class MyISARUnity
 
     public static void WriteAnimationInformationToCache(string jsonString)
     {
-        string resourceURL = targetName;
-        string resourceLocalPath = AnimationInformationFilePath() + "/" + resourceURL + ".txt";
+        string resourceLocalPath = AnimationInformationFilePath() + "/" + targetName + ".txt";
 
         // The writer is created outside the try block, so an error while opening the file reaches
         // the caller; errors during the write itself are ignored.
@@ -680,23 +675,23 @@ public static class MyISARUnity
     private static string Md5Sum(string input)
     {
         //获取对象
-        MD5CryptoServiceProvider oicsp = new MD5CryptoServiceProvider();
+        MD5CryptoServiceProvider md5Provider = new MD5CryptoServiceProvider();
         // The hash is taken over the URL's bytes in the platform's default encoding, so cached
         // file names depend on that encoding.
-        byte[] s = Encoding.Default.GetBytes(input);
+        byte[] inputBytes = Encoding.Default.GetBytes(input);
         //进行MD5计算
-        byte[] ba = oicsp.ComputeHash(s);
+        byte[] hashBytes = md5Provider.ComputeHash(inputBytes);
         //进行MD5归零
-        oicsp.Clear();
+        md5Provider.Clear();
         //格式为十六进制的字符串
-        string intStr = string.Empty;//结果
-        for (int i = 0; i < ba.Length; i++)
+        string hexString = string.Empty;//结果
+        for (int i = 0; i < hashBytes.Length; i++)
         {
             // Each byte becomes two lowercase hex characters, giving a 32-character name.
-            intStr += ba[i].ToString("x").PadLeft(2, '0');
+            hexString += hashBytes[i].ToString("x").PadLeft(2, '0');
         }
 
-        return intStr;
+        return hexString;
     }
 
     public static string ISARGetpathExtension(string path)
@@ -743,8 +738,6 @@ public static class MyISARUnity
 
         byte[] bytes = texture.EncodeToPNG();
         WriteDataToFile(path, bytes);
-
-        bytes = null;
     }
 
     public static void WriteDataToFile(string path, byte[] data)
@@ -760,9 +753,6 @@ public static class MyISARUnity
             System.IO.File.WriteAllBytes(path, data);
         }
         catch (System.Exception e)
-        {
-        }
-        finally
         {
         }
     }
@@ -790,8 +780,7 @@ public static class MyISARUnity
                         // key.
                         if (key.Equals(urlKey))
                         {
-                            AndroidJavaObject ob = dic[urlKey];
-                            return ob;
+                            return dic[urlKey];
                         }
                     }
                 }
